@@ -7,6 +7,7 @@ using System.Data;
 
 using System.IO;
 using System.Text;
+using System.Globalization;
 
 namespace Subtitles {
 
@@ -178,6 +179,74 @@ namespace Subtitles {
 								 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 			// A parse failure returns null, and AddFileHandler then skips that file.
+			return null;
+		}
+
+		private ArrayList ParseSrtFile(StreamReader SR) {
+
+			// LineNum counts every line, including blank ones, so the error message points at the
+			// real line.
+			uint LineNum = 0;
+
+			try {
+				ArrayList SubAL = new ArrayList(512);
+				SubElement Tmp = new SubElement();
+				string tmpLine;
+				// Each block is a number line, a timing line, then text lines up to a blank line.
+				LineType Expect = LineType.LT_NUM;
+
+				while (true) {
+
+					tmpLine = SR.ReadLine();   //Read a new line
+					if (tmpLine == null) {     //End of file reached?
+						if (Expect == LineType.LT_TEXT) {
+							SubAL.Add(new SubElement(Tmp));  //Keep a last block with no blank line after it
+						}
+						break;
+					}
+					LineNum++;                 //Line number counter
+
+					tmpLine = tmpLine.Trim();  //Trim whitespace from start & end
+
+					switch (Expect) {
+						case LineType.LT_NUM:
+							if (tmpLine.Length > 0) {   //Skip blank lines between blocks
+								Tmp.ResetObject();      //Initialise object (type ST_SRT)
+								Tmp.SubID = uint.Parse(tmpLine);
+								Expect = LineType.LT_TIME;
+							}
+							break;
+						case LineType.LT_TIME:
+							// SubRip puts a comma before the milliseconds, WriteSrtFile a full stop.
+							string[] TmpA = tmpLine.Replace(',', '.').Split(new string[] { "-->" }, StringSplitOptions.None);
+
+							if (TmpA.Length != 2) {     //Not a start --> end pair...
+								throw new FormatException("Unexpected timing line format!");
+							}
+							Tmp.SubStart = TimeSpan.ParseExact(TmpA[0].Trim(), @"hh\:mm\:ss\.fff", CultureInfo.InvariantCulture);
+							Tmp.SubEnd = TimeSpan.ParseExact(TmpA[1].Trim(), @"hh\:mm\:ss\.fff", CultureInfo.InvariantCulture);
+							Expect = LineType.LT_TEXT;
+							break;
+						default:
+							if (tmpLine.Length > 0) {   //Text lines are joined with CRLF
+								Tmp.SubText += (Tmp.SubText.Length > 0 ? "\r\n" : string.Empty) + tmpLine;
+							} else {                    //A blank line ends the block
+								SubAL.Add(new SubElement(Tmp));
+								Expect = LineType.LT_NUM;
+							}
+							break;
+					}
+				} //end of file control point
+				SubAL.TrimToSize();
+				return SubAL;
+			}
+			catch (Exception EX) {
+				MessageBox.Show("Failed to parse .srt file!\r\n\r\nDetails:\r\n" +
+								 EX.Message + "\r\n" +
+								 "Line number: " + LineNum.ToString(),
+								 "File Parse Error",
+								 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
 			return null;
 		}
 
