@@ -30,6 +30,7 @@ namespace Subtitles.Tests {
 		Queue<object> Replies = new Queue<object>();
 		List<string> Shown = new List<string>();
 		System.Windows.Forms.Timer Answerer;
+		Form Answering;
 
 		// One folder for the whole fixture: the file dialogs reopen in the last folder used.
 		[TestFixtureSetUp]
@@ -47,8 +48,13 @@ namespace Subtitles.Tests {
 		public void SetUp() {
 			Replies.Clear();
 			Shown.Clear();
+			Answering = null;
 			Form = new MainForm();
 			Form.Show();
+			// Mono's file dialogs refuse to work in a last-used folder that is gone, so they start
+			// in the temp folder, where a user would browse to.
+			Get<FileDialog>("AddFileDialog").InitialDirectory = Path.GetTempPath();
+			Get<FileDialog>("SaveOutputDialog").InitialDirectory = Path.GetTempPath();
 			Answerer = new System.Windows.Forms.Timer();
 			Answerer.Interval = 50;
 			Answerer.Tick += Answer;
@@ -63,7 +69,8 @@ namespace Subtitles.Tests {
 
 		// Answers the topmost modal window: queued Actions run first, then a file dialog gets the
 		// reply typed as its file name, and any other window has the button of that text clicked.
-		// A window with no reply left is cancelled and noted, so a test never hangs.
+		// The click is posted, so a window it opens in turn is answered too; a window with no reply
+		// left is cancelled and noted, so a test never hangs.
 		void Answer(object Sender, EventArgs e) {
 			Form Top = null;
 			foreach (Form F in Application.OpenForms) {
@@ -71,10 +78,9 @@ namespace Subtitles.Tests {
 					Top = F;
 				}
 			}
-			if (Top == null) {
+			if (Top == null || Top == Answering) {
 				return;
 			}
-			Answerer.Stop();
 			while (Replies.Count > 0 && Replies.Peek() is Action) {
 				((Action)Replies.Dequeue())();
 			}
@@ -90,14 +96,17 @@ namespace Subtitles.Tests {
 			Button B = Reply == null ? null : Find(Top, Reply);
 			if (FD != null && Reply != null && Reply != "Cancel") {
 				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Hidden).GetValue(FD)).Text = Reply;
-				((Button)typeof(FileDialog).GetField("openSaveButton", Hidden).GetValue(FD)).PerformClick();
-			} else if (B != null) {
-				B.PerformClick();
-			} else {
+				B = (Button)typeof(FileDialog).GetField("openSaveButton", Hidden).GetValue(FD);
+			} else if (B == null) {
 				Shown.Add("(not answered: " + Reply + ")");
 				Top.DialogResult = DialogResult.Cancel;
+				return;
 			}
-			Answerer.Start();
+			Answering = Top;
+			Top.BeginInvoke((MethodInvoker)delegate {
+				B.PerformClick();
+				Answering = null;
+			});
 		}
 
 		static Button Find(Control Parent, string Text) {
