@@ -195,11 +195,11 @@ namespace Subtitles.Tests {
 
 		[Test]
 		public void AddFileReadsSrtAndSubFilesIntoTheTable() {
-			Write("a.srt", Srt);
+			Write("A.SRT", Srt);
 			Write("b.sub", Sub);
-			Do("AddFileBtn", Files("a.srt", "b.sub"));
+			Do("AddFileBtn", Files("A.SRT", "b.sub"));
 
-			Assert.AreEqual("a.srt|b.sub", Names());
+			Assert.AreEqual("A.SRT|b.sub", Names());
 			ListBox LB = Get<ListBox>("FileLB");
 			ArrayList SrtAL = ((ListElem)LB.Items[0]).SubAL;
 			AssertTimes(SrtAL, 10, 11.5, 20.25, 22);
@@ -223,13 +223,17 @@ namespace Subtitles.Tests {
 		[Test]
 		public void AddFileSkipsUnknownAndUnreadableFilesWithMessages() {
 			Write("notes.txt", "text");
+			Write("gone.srt", Srt);
 			Write("broken.srt", "1\n00:00:01,000 --> 00:00:02,000\nok\n\n2\n00:00:03,000 -> 00:00:04,000\nbad\n");
 			Write("good.sub", Sub);
-			Do("AddFileBtn", Files("notes.txt", "broken.srt", "good.sub"), "OK", "OK");
+			// gone.srt disappears after it was chosen, while the first message is open.
+			Action Remove = delegate { File.Delete(Path.Combine(Dir, "gone.srt")); };
+			Do("AddFileBtn", Files("notes.txt", "gone.srt", "broken.srt", "good.sub"), Remove, "OK", "OK", "OK");
 
 			StringAssert.StartsWith("Add File Error: Could not recognise subtitle file type!", Shown[1]);
-			StringAssert.StartsWith("File Parse Error: Failed to parse .srt file!", Shown[2]);
-			StringAssert.EndsWith("Line number: 6", Shown[2]);
+			StringAssert.StartsWith("Add File Error: File could not be found!", Shown[2]);
+			StringAssert.StartsWith("File Parse Error: Failed to parse .srt file!", Shown[3]);
+			StringAssert.EndsWith("Line number: 6", Shown[3]);
 			Assert.AreEqual("good.sub", Names());
 		}
 
@@ -384,9 +388,9 @@ namespace Subtitles.Tests {
 
 			Do("SaveBtn", Path.Combine(Dir, "out.srt"));
 			Assert.AreEqual(SrtLines, File.ReadAllLines(Path.Combine(Dir, "out.srt")));
-			Do("SaveAsMI", Path.Combine(Dir, "out.sub"));
+			Do("SaveAsMI", Path.Combine(Dir, "OUT.SUB"));
 			Assert.AreEqual(new string[] { "{300}{345}Hello|second line", "{608}{660}World" },
-							File.ReadAllLines(Path.Combine(Dir, "out.sub")));
+							File.ReadAllLines(Path.Combine(Dir, "OUT.SUB")));
 			Do("SaveBtn", Path.Combine(Dir, "out.txt"), "OK");
 			StringAssert.Contains("using srt format by default", Last());
 			Assert.AreEqual(SrtLines, File.ReadAllLines(Path.Combine(Dir, "out.txt")));
@@ -401,6 +405,8 @@ namespace Subtitles.Tests {
 		public void NewMovieAsksThenClearsTheListAndOpensAddFile() {
 			AddSrtAt("a.srt", Srt, 0);
 			Do("NewMovieBtn", "No");
+			Do("NewMovieMI", "No");
+			StringAssert.Contains("Continue and lose any unsaved work?", Last());
 			Assert.AreEqual("a.srt", Names());
 			Do("NewMovieBtn", "Yes", "Cancel");
 			StringAssert.Contains("Continue and lose any unsaved work?", Shown[Shown.Count - 2]);

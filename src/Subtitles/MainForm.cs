@@ -310,11 +310,9 @@ namespace Subtitles {
 
 					//Detect file type, if not recognised by extension, skip over it
 					string TmpExt = Path.GetExtension(TmpFN);
-					// The extension comparison is ordinal and case-sensitive, so ".SRT" is
-					// reported as unrecognised.
-					if (string.Equals(TmpExt, ".srt") == true) {
+					if (string.Equals(TmpExt, ".srt", StringComparison.OrdinalIgnoreCase) == true) {
 						TmpT = SubType.ST_SRT;
-					} else if (string.Equals(TmpExt, ".sub") == true) {
+					} else if (string.Equals(TmpExt, ".sub", StringComparison.OrdinalIgnoreCase) == true) {
 						TmpT = SubType.ST_SUB;
 					} else {
 						MessageBox.Show("Could not recognise subtitle file type!\r\n" +
@@ -355,9 +353,6 @@ namespace Subtitles {
 										 "Path: " + TmpFN,
 										 "Add File Error",
 										 MessageBoxButtons.OK, MessageBoxIcon.Warning);
-						// A missing file stops the loop, so the rest of the selected files are not
-						// added.
-						break;
 					}
 				} //for each file
 			}
@@ -737,9 +732,9 @@ namespace Subtitles {
 						// extension is written in srt format.
 						StreamWriter SW = new StreamWriter(OutputFN, false, Encoding.UTF8);
 
-						if (string.Equals(TmpExt, ".srt") == true) {
+						if (string.Equals(TmpExt, ".srt", StringComparison.OrdinalIgnoreCase) == true) {
 							WriteSrtFile(SW);
-						} else if (string.Equals(TmpExt, ".sub") == true) {
+						} else if (string.Equals(TmpExt, ".sub", StringComparison.OrdinalIgnoreCase) == true) {
 							WriteSubFile(SW);
 						} else {
 							MessageBox.Show("Could not parse a recognised file type from output file name"+
@@ -986,8 +981,7 @@ namespace Subtitles {
 		}
 
 		private void NewMovieMI_Click(object Sender, EventArgs e) {
-			// Unlike the button, the menu item starts a new movie without asking for confirmation.
-			NewMovieHandler(false, true);
+			NewMovieHandler(true, true);
 		}
 
 		private void AboutMI_Click(object Sender, EventArgs e) {
