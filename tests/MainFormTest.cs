@@ -32,16 +32,15 @@ namespace Subtitles.Tests {
 		System.Windows.Forms.Timer Answerer;
 		Form Answering;
 
-		// One folder for the whole fixture: the file dialogs reopen in the last folder used.
+		// One folder, emptied at the start and left in place: Mono's file dialogs remember the last
+		// folder used and refuse to work, for the program too, once it is gone.
 		[TestFixtureSetUp]
 		public void MakeDir() {
-			Dir = Path.Combine(Path.GetTempPath(), "subtitles-test-" + Guid.NewGuid().ToString("N"));
+			Dir = Path.Combine(Path.GetTempPath(), "subtitles-tests");
+			if (Directory.Exists(Dir)) {
+				Directory.Delete(Dir, true);
+			}
 			Directory.CreateDirectory(Dir);
-		}
-
-		[TestFixtureTearDown]
-		public void RemoveDir() {
-			Directory.Delete(Dir, true);
 		}
 
 		[SetUp]
