@@ -502,7 +502,7 @@ namespace Subtitles
             // 
             // AddFileDialog
             // 
-            this.AddFileDialog.Filter = "Subtitle files (*.srt, *.sub)|*.srt;*.sub";
+            this.AddFileDialog.Filter = "Subtitle files (*.srt, *.sub)|*.srt;*.sub|All files (*.*)|*.*";
             this.AddFileDialog.Multiselect = true;
             this.AddFileDialog.Title = "Add File";
             // 
