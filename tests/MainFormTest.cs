@@ -23,7 +23,7 @@ namespace Subtitles.Tests {
 
 		const string Srt = "1\r\n00:00:10,000 --> 00:00:11,500\r\nHello\r\nsecond line\r\n\r\n\r\n" +
 						   "2\r\n00:00:20,250 --> 00:00:22,000\r\nWorld";
-		const string Sub = "{250}{300}Ten\r\n\r\n{500}{550}{y:i}Twenty|more\r\n{2750}{2800}Late\r\n";
+		const string Sub = "{250}{300}Ten\r\n\r\n{500}{550}{y:i}Twenty|more\r\n{2750}{2800}Café + crème\r\n";
 
 		MainForm Form;
 		string Dir;
@@ -212,6 +212,7 @@ namespace Subtitles.Tests {
 			Assert.AreEqual(500u, DT.Rows[1]["Start Frame"]);
 			Assert.AreEqual("Twenty | more", DT.Rows[1]["Subtitle Text"]);
 			Assert.AreEqual("{y:i}", ((SubElement)((ListElem)LB.Items[1]).SubAL[1]).Modifier);
+			Assert.AreEqual("Café + crème", DT.Rows[2]["Subtitle Text"]);
 
 			LB.SelectedIndex = 0;
 			DT = (DataTable)DG.DataSource;
@@ -382,8 +383,8 @@ namespace Subtitles.Tests {
 		[Test]
 		public void SaveWritesSrtAndSubFilesThatReadBack() {
 			AddSrtAt("a.srt", Srt, 10);
-			string[] SrtLines = { "1", "00:00:10.000 --> 00:00:11.500", "Hello", "second line", "",
-								  "2", "00:00:20.250 --> 00:00:22.000", "World", "" };
+			string[] SrtLines = { "1", "00:00:10,000 --> 00:00:11,500", "Hello", "second line", "",
+								  "2", "00:00:20,250 --> 00:00:22,000", "World", "" };
 
 			Do("SaveBtn", Path.Combine(Dir, "out.srt"));
 			Assert.AreEqual(SrtLines, File.ReadAllLines(Path.Combine(Dir, "out.srt")));

@@ -217,7 +217,7 @@ namespace Subtitles {
 							}
 							break;
 						case LineType.LT_TIME:
-							// SubRip puts a comma before the milliseconds, WriteSrtFile a full stop.
+							// SubRip puts a comma before the milliseconds; a full stop is read too.
 							string[] TmpA = tmpLine.Replace(',', '.').Split(new string[] { "-->" }, StringSplitOptions.None);
 
 							if (TmpA.Length != 2) {     //Not a start --> end pair...
@@ -266,8 +266,8 @@ namespace Subtitles {
 					SW.WriteLine(TmpSE.SubID);
 
 					//Write out display timing info
-					SW.WriteLine(DateTime.Today.Add(TmpSE.SubStart).ToString("HH:mm:ss.fff") + " --> " +
-								 DateTime.Today.Add(TmpSE.SubEnd).ToString("HH:mm:ss.fff"));
+					SW.WriteLine(DateTime.Today.Add(TmpSE.SubStart).ToString("HH:mm:ss,fff") + " --> " +
+								 DateTime.Today.Add(TmpSE.SubEnd).ToString("HH:mm:ss,fff"));
 
 					//Write out the subtitle...
 					SW.WriteLine(TmpSE.SubText);
@@ -324,7 +324,7 @@ namespace Subtitles {
 
 					if (File.Exists(TmpFN) == true) {
 						ArrayList TmpAL = null;
-						StreamReader SR = new StreamReader(TmpFN, Encoding.UTF7);
+						StreamReader SR = new StreamReader(TmpFN, Encoding.UTF8);
 
 						switch (TmpT) {
 							case SubType.ST_SRT:
