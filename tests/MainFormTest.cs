@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -31,6 +32,7 @@ namespace Subtitles.Tests {
 		List<string> Shown = new List<string>();
 		System.Windows.Forms.Timer Answerer;
 		Form Answering;
+		CultureInfo Culture = Thread.CurrentThread.CurrentCulture;
 
 		// One folder, emptied at the start and left in place: Mono's file dialogs remember the last
 		// folder used and refuse to work, for the program too, once it is gone.
@@ -64,6 +66,7 @@ namespace Subtitles.Tests {
 		public void TearDown() {
 			Answerer.Dispose();
 			Form.Dispose();
+			Thread.CurrentThread.CurrentCulture = Culture;
 		}
 
 		// Answers the topmost modal window: queued Actions run first, then a file dialog gets the
@@ -394,6 +397,10 @@ namespace Subtitles.Tests {
 			Do("SaveBtn", Path.Combine(Dir, "out.txt"), "OK");
 			StringAssert.Contains("using srt format by default", Last());
 			Assert.AreEqual(SrtLines, File.ReadAllLines(Path.Combine(Dir, "out.txt")));
+			// Finnish separates hours, minutes and seconds with a full stop; SubRip needs colons.
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
+			Do("SaveBtn", Path.Combine(Dir, "fi.srt"));
+			Assert.AreEqual(SrtLines, File.ReadAllLines(Path.Combine(Dir, "fi.srt")));
 
 			Do("AddFileBtn", Files("out.srt"));
 			ArrayList Back = ((ListElem)Get<ListBox>("FileLB").Items[1]).SubAL;

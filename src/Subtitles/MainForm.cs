@@ -266,8 +266,8 @@ namespace Subtitles {
 					SW.WriteLine(TmpSE.SubID);
 
 					//Write out display timing info
-					SW.WriteLine(DateTime.Today.Add(TmpSE.SubStart).ToString("HH:mm:ss,fff") + " --> " +
-								 DateTime.Today.Add(TmpSE.SubEnd).ToString("HH:mm:ss,fff"));
+					SW.WriteLine(DateTime.Today.Add(TmpSE.SubStart).ToString("HH:mm:ss,fff", CultureInfo.InvariantCulture) + " --> " +
+								 DateTime.Today.Add(TmpSE.SubEnd).ToString("HH:mm:ss,fff", CultureInfo.InvariantCulture));
 
 					//Write out the subtitle...
 					SW.WriteLine(TmpSE.SubText);
