@@ -12,18 +12,18 @@ namespace Subtitles
             InitializeComponent();
             // Must run after InitializeComponent, which fills the image lists; each index relies
             // on the order of images stored there.
-            Num1PB.Image = NumIL.Images[0x0];
-            Num2PB.Image = NumIL.Images[0x1];
-            Num3PB.Image = NumIL.Images[0x2];
+            Num1PB.Image = NumIL.Images[0];
+            Num2PB.Image = NumIL.Images[1];
+            Num3PB.Image = NumIL.Images[2];
             // The "a" boxes repeat the step 3 and 4 badges as markers on the screenshot.
-            Num3aPB.Image = NumIL.Images[0x2];
-            Num4PB.Image = NumIL.Images[0x3];
-            Num4aPB.Image = NumIL.Images[0x3];
-            Num5PB.Image = NumIL.Images[0x4];
-            Arrow1PB.Image = ArrowAIL.Images[0x0];
-            Arrow2PB.Image = ArrowBIL.Images[0x0];
-            Arrow3PB.Image = ArrowCIL.Images[0x0];
-            Arrow4PB.Image = ArrowCIL.Images[0x0];
+            Num3aPB.Image = NumIL.Images[2];
+            Num4PB.Image = NumIL.Images[3];
+            Num4aPB.Image = NumIL.Images[3];
+            Num5PB.Image = NumIL.Images[4];
+            Arrow1PB.Image = ArrowAIL.Images[0];
+            Arrow2PB.Image = ArrowBIL.Images[0];
+            Arrow3PB.Image = ArrowCIL.Images[0];
+            Arrow4PB.Image = ArrowCIL.Images[0];
         }
         #region Dispose
         /// <summary>
