@@ -48,15 +48,15 @@ namespace Subtitles
 
         public CtrlState()
         {
-            SubIDA = (decimal)1;
-            SubIDB = (decimal)1;
+            SubIDA = 1;
+            SubIDB = 1;
             TimeA = new DateTime(2000, 1, 1, 0, 0, 0, 0);
             TimeB = new DateTime(2000, 1, 1, 0, 0, 0, 0);
             OffsetA = 0;
             OffsetB = 0;
             FineTune = false;
             DualRef = false;
-            FileFps = (decimal)30;
+            FileFps = 30;
         }
     }
     #endregion

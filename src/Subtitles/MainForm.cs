@@ -306,7 +306,7 @@ namespace Subtitles {
 				SubType TmpT;
 
 				for (int i = 0; i < AddFileDialog.FileNames.Length; i++) {
-					TmpFN = (string)AddFileDialog.FileNames[i];
+					TmpFN = AddFileDialog.FileNames[i];
 
 					//Detect file type, if not recognised by extension, skip over it
 					string TmpExt = Path.GetExtension(TmpFN);
