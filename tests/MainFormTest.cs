@@ -14,7 +14,7 @@ namespace Subtitles.Tests {
 
 	/// <summary>
 	/// Drives the real MainForm through the controls and events its InitializeComponent joins.
-	/// Each window a job opens (message box, file dialog, About) is answered from Replies, in
+	/// Each window a click opens (message box, file dialog, About) is answered from Replies, in
 	/// order, as a user would answer it.
 	/// </summary>
 	[TestFixture]
