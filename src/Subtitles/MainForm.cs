@@ -109,7 +109,7 @@ namespace Subtitles {
 			CurLE = PreviewLE;
 			PrevMode = false;
 
-			MovieFpsNUD.Value = new decimal(30);
+			MovieFpsNUD.Value = 30;
 			PreviewTypeCB.SelectedIndex = 0;
 			// Starts from a cleared list without asking for confirmation.
 			NewMovieHandler(false, false);
@@ -392,8 +392,8 @@ namespace Subtitles {
 				CurLE = SelLE;
 				// Capping the IDs at the subtitle count keeps the reference lookups in
 				// PreviewOutputHandler inside the list.
-				SubIDANUD.Maximum = new decimal(SelLE.SubAL.Count);
-				SubIDBNUD.Maximum = new decimal(SelLE.SubAL.Count);
+				SubIDANUD.Maximum = SelLE.SubAL.Count;
+				SubIDBNUD.Maximum = SelLE.SubAL.Count;
 				SubtitlePreviewDG.CaptionForeColor = Color.MidnightBlue;
 				SubtitlePreviewDG.CaptionBackColor = Color.LightSteelBlue;
 				MovieFpsNUD.Enabled = true;
@@ -406,8 +406,8 @@ namespace Subtitles {
 				ControlsFromCS(PreviewLE.CS);
 				CurLE = PreviewLE;
 				// With no file selected there is no count to cap against, so 9999 is used.
-				SubIDANUD.Maximum = new decimal(9999);
-				SubIDBNUD.Maximum = new decimal(9999);
+				SubIDANUD.Maximum = 9999;
+				SubIDBNUD.Maximum = 9999;
 			}
 		}
 
@@ -755,7 +755,7 @@ namespace Subtitles {
 								"New Movie",
 								MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 
-				MovieFpsNUD.Value = new decimal(30);
+				MovieFpsNUD.Value = 30;
 				SubtitlePreviewDG.CaptionForeColor = Color.MidnightBlue;
 				SubtitlePreviewDG.CaptionBackColor = Color.LightSteelBlue;
 				MovieFpsNUD.Enabled = true;
